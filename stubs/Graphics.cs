@@ -13,7 +13,7 @@ namespace kairo.unity.ui
 		private void Record(string call, params object[] args)
 		{
 			string[] texts = Array.ConvertAll(args, arg => Convert.ToString(arg, CultureInfo.InvariantCulture));
-			lines.Add(call + " " + string.Join(" ", texts));
+			lines.Add(args.Length == 0 ? call : call + " " + string.Join(" ", texts));
 		}
 
 		public static int GetColorOfRGB(int r, int g, int b)
