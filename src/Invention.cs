@@ -114,10 +114,10 @@ namespace data
 
 		public bool IsListup()
 		{
-			// The entry is hidden while find_ is 1, or when infinite_ is 1 and it has already been
-			// made at least once.
+			// The entry is hidden while find_ is 1, or when infinite_ is 0 (one-time) and it has
+			// already been made at least once.
 			if(find_ == 1) return false;
-			if(infinite_ == 1 && 0 < exeNum_) return false;
+			if(infinite_ == 0 && 0 < exeNum_) return false;
 			return true;
 		}
 

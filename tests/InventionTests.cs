@@ -100,9 +100,10 @@ public class InventionTests
 		invention.find_ = 1;
 		Assert.False(invention.CheckExe());
 		invention.find_ = 0;
-		invention.infinite_ = 1;
 		invention.exeNum_ = 1;
 		Assert.False(invention.CheckExe());
+		invention.infinite_ = 1;
+		Assert.True(invention.IsListup());
 		invention.exeNum_ = 0;
 
 		apdat.player_.rankNum_ = 2;
